@@ -1,0 +1,22 @@
+using System;
+using spark = UnityEngine;
+/// <summary>
+/// Holds a GameObject reference only. Every lifecycle method is empty.
+/// </summary>
+[Serializable]
+public class atira : spark::MonoBehaviour
+{
+    public spark::GameObject barrilAtivo;
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using spark = UnityEngine;
+[Serializable]
+public class ativaCanvas : spark::MonoBehaviour
+{
+    public float tempo;
+
+    public spark::GameObject canvas;
+
+    public spark::GameObject canvas2;
+
+    public virtual void Start()
+    {
+    }
+
+    /// <summary>
+    /// Each time 1.5 seconds accumulate, activates canvas and restarts the count.
+    /// </summary>
+    public virtual void Update()
+    {
+        tempo += spark::Time.deltaTime;
+        if (!(tempo < 1.5f))
+        {
+            canvas.SetActive(true);
+            tempo = 0;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

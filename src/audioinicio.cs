@@ -1,0 +1,29 @@
+using System;
+using spark = UnityEngine;
+[Serializable]
+public class audioinicio : spark::MonoBehaviour
+{
+    public virtual void Awake()
+    {
+        spark::Object.DontDestroyOnLoad(transform.gameObject);
+    }
+
+    public virtual void Update()
+    {
+    }
+
+    /// <summary>
+    /// Survives scene loads but destroys itself when the scene with index 0 is loaded again.
+    /// </summary>
+    public virtual void OnLevelWasLoaded(int level)
+    {
+        if (level == 0)
+        {
+            spark::Object.Destroy(gameObject);
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

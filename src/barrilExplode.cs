@@ -1,0 +1,51 @@
+using System;
+using spark = UnityEngine;
+[Serializable]
+public class barrilExplode : spark::MonoBehaviour
+{
+    public spark::GameObject player;
+
+    public barrilComum script;
+
+    public spark::GameObject dinamite;
+
+    public bool contagem;
+
+    public float tempo;
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        bool x = true;
+        if (this.contagem == x)
+        {
+            tempo += spark::Time.deltaTime;
+            // player must be assigned and carry barrilComum, or the cast fails.
+            script = (barrilComum) player.GetComponent(typeof(barrilComum));
+            // Once 4.5 seconds have passed since the hit, the player is launched through
+            // barrilComum.Shoot.
+            if (!(tempo < 4.5f))
+            {
+                StartCoroutine(script.Shoot());
+            }
+        }
+    }
+
+    public virtual void OnCollisionEnter(spark::Collision other)
+    {
+        if (other.gameObject.tag == "bala")
+        {
+            // The dynamite spawns at the barrel's position with no rotation, and the countdown
+            // begins.
+            spark::Object.Instantiate(dinamite, transform.position, spark::Quaternion.identity);
+            this.contagem = true;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

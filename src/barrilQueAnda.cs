@@ -1,0 +1,45 @@
+using System;
+using spark = UnityEngine;
+[Serializable]
+public class barrilQueAnda : spark::MonoBehaviour
+{
+    public float velocidade;
+
+    public bool anda;
+
+    public float tempo;
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        bool x = true;
+        if (anda == x)
+        {
+            // tempo counts only while travelling.
+            tempo += spark::Time.deltaTime;
+            transform.Translate(0, (velocidade * spark::Time.deltaTime), 0);
+            // After 21.5 seconds of travel, speed is zeroed for good, since nothing restores it.
+            if (!(tempo < 21.5f))
+            {
+                velocidade = 0;
+            }
+        }
+    }
+
+    public virtual void OnCollisionEnter(spark::Collision other)
+    {
+        if (other.gameObject.tag == "bala")
+        {
+            // Takes the player name so lookups by tongy2(Clone) find this barrel.
+            gameObject.name = "tongy2(Clone)";
+            anda = true;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

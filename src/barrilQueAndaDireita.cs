@@ -1,0 +1,46 @@
+using System;
+using spark = UnityEngine;
+[Serializable]
+public class barrilQueAndaDireita : spark::MonoBehaviour
+{
+    public float velocidade;
+
+    public bool anda;
+
+    public float tempo;
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        bool x = true;
+        if (anda == x)
+        {
+            tempo += spark::Time.deltaTime;
+            // Travels right along local x once hit.
+            transform.Translate((velocidade * spark::Time.deltaTime), 0, 0);
+        }
+
+        // tempo grows only while anda is true, so this stops the barrel 6 seconds after the hit.
+        if (!(tempo < 6))
+        {
+            velocidade = 0;
+        }
+    }
+
+    public virtual void OnCollisionEnter(spark::Collision other)
+    {
+        if (other.gameObject.tag == "bala")
+        {
+            // Renamed so it becomes the object botao finds as the player.
+            gameObject.name = "tongy2(Clone)";
+            anda = true;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,45 @@
+using System;
+using spark = UnityEngine;
+[Serializable]
+public class barrilQueAndaDireitaMuito : spark::MonoBehaviour
+{
+    public float velocidade;
+
+    public bool anda;
+
+    public float tempo;
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        bool x = true;
+        if (anda == x)
+        {
+            tempo += spark::Time.deltaTime;
+            transform.Translate((velocidade * spark::Time.deltaTime), 0, 0);
+        }
+
+        // Same as barrilQueAndaDireita but stops only after 45 seconds of travel.
+        if (!(tempo < 45))
+        {
+            velocidade = 0;
+        }
+    }
+
+    public virtual void OnCollisionEnter(spark::Collision other)
+    {
+        if (other.gameObject.tag == "bala")
+        {
+            // Becomes the player by name, then starts travelling right.
+            gameObject.name = "tongy2(Clone)";
+            anda = true;
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using spark = UnityEngine;
+[Serializable]
+public class botao : spark::MonoBehaviour
+{
+    public spark::GameObject player;
+
+    public barrilComum script;
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        // Searched every frame. If no object named tongy2(Clone) exists, player is null and
+        // GetComponent throws.
+        player = spark::GameObject.Find("tongy2(Clone)");
+        script = (barrilComum) player.GetComponent(typeof(barrilComum));
+    }
+
+    public virtual void Shoot()
+    {
+        // Fires the current player's barrel.
+        StartCoroutine(script.Shoot());
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,30 @@
+using System;
+using spark = UnityEngine;
+[Serializable]
+public class botao2 : spark::MonoBehaviour
+{
+    public spark::GameObject player;
+
+    public barrilComum script;
+
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+        // Re-resolved each frame because the player role moves from barrel to barrel.
+        player = spark::GameObject.Find("tongy2(Clone)");
+        script = (barrilComum) player.GetComponent(typeof(barrilComum));
+    }
+
+    public virtual void Shoot2()
+    {
+        // Launches the current player through its Shoot2 routine.
+        StartCoroutine(script.Shoot2());
+    }
+
+    public virtual void Main()
+    {
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using spark = UnityEngine;
+/// <summary>
+/// Attaching it adds no behaviour, since every method body is empty.
+/// </summary>
+[Serializable]
+public class colisao : spark::MonoBehaviour
+{
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+    }
+
+    public virtual void Main()
+    {
+    }
+}
