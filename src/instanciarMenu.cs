@@ -26,6 +26,5 @@ public class instanciarMenu : spark::MonoBehaviour
 
     public virtual void Main()
     {
-        menu = false;
     }
 }
