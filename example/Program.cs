@@ -23,8 +23,9 @@ Host.Run(
         bala.SetActive(false);
 
         var inicio = new GameObject("e");
-        inicio.AddComponent<e>().bala = bala;
-        ((e) inicio.GetComponent(typeof(e))).rotacao = 90;
+        var barrilInicial = inicio.AddComponent<e>();
+        barrilInicial.bala = bala;
+        barrilInicial.rotacao = 90;
         inicio.AddComponent<Animator>();
         inicio.AddComponent<Collider>();
 
