@@ -4,11 +4,17 @@ using spark = UnityEngine;
 public class BarrilLado2 : spark::MonoBehaviour
 {
     /// <summary>
-    /// Static, so every BarrilLado2 in the scene shares one clock, and each instance's Update adds
-    /// its own deltaTime to it.
+    /// Static, so every BarrilLado2 in the scene shares one clock. The first Update of each frame
+    /// moves it on, so all instances read the same time.
     /// </summary>
     [System.NonSerialized]
     public static float tempo;
+
+    /// <summary>
+    /// The frame in which the shared clock last moved on.
+    /// </summary>
+    [System.NonSerialized]
+    public static int quadro;
 
     public float velocidade;
 
@@ -21,7 +27,17 @@ public class BarrilLado2 : spark::MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        tempo += spark::Time.deltaTime;
+        if (quadro != spark::Time.frameCount)
+        {
+            quadro = spark::Time.frameCount;
+            if (!(tempo < 8))
+            {
+                tempo = 0;
+            }
+
+            tempo += spark::Time.deltaTime;
+        }
+
         if (!(tempo >= 4))
         {
             transform.Translate((spark::Time.deltaTime * velocidade), 0, 0);
@@ -30,11 +46,6 @@ public class BarrilLado2 : spark::MonoBehaviour
         if (!(tempo < 4))
         {
             transform.Translate(((0 - spark::Time.deltaTime) * velocidade), 0, 0);
-        }
-
-        if (!(tempo < 8))
-        {
-            tempo = 0;
         }
     }
 

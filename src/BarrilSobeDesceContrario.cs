@@ -4,10 +4,17 @@ using spark = UnityEngine;
 public class BarrilSobeDesceContrario : spark::MonoBehaviour
 {
     /// <summary>
-    /// Static: all instances share this clock, and each instance's Update advances it by deltaTime.
+    /// Static: all instances share this clock, and the first Update of each frame advances it by
+    /// deltaTime.
     /// </summary>
     [System.NonSerialized]
     public static float tempo;
+
+    /// <summary>
+    /// The frame in which the shared clock last moved on.
+    /// </summary>
+    [System.NonSerialized]
+    public static int quadro;
 
     public float velocidade;
 
@@ -20,7 +27,17 @@ public class BarrilSobeDesceContrario : spark::MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        tempo += spark::Time.deltaTime;
+        if (quadro != spark::Time.frameCount)
+        {
+            quadro = spark::Time.frameCount;
+            if (!(tempo < 6))
+            {
+                tempo = 0;
+            }
+
+            tempo += spark::Time.deltaTime;
+        }
+
         if (!(tempo >= 3))
         {
             transform.Translate(0, ((0 - spark::Time.deltaTime) * velocidade), 0);
@@ -29,11 +46,6 @@ public class BarrilSobeDesceContrario : spark::MonoBehaviour
         if (!(tempo < 3))
         {
             transform.Translate(0, (spark::Time.deltaTime * velocidade), 0);
-        }
-
-        if (!(tempo < 6))
-        {
-            tempo = 0;
         }
     }
 

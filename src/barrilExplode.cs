@@ -30,6 +30,8 @@ public class barrilExplode : spark::MonoBehaviour
             if (!(tempo < 4.5f))
             {
                 StartCoroutine(script.Shoot());
+                this.contagem = false;
+                tempo = 0;
             }
         }
     }

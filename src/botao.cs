@@ -13,10 +13,12 @@ public class botao : spark::MonoBehaviour
 
     public virtual void Update()
     {
-        // Searched every frame. If no object named tongy2(Clone) exists, player is null and
-        // GetComponent throws.
+        // Searched every frame. While no object named tongy2(Clone) exists, script is kept.
         player = spark::GameObject.Find("tongy2(Clone)");
-        script = (barrilComum) player.GetComponent(typeof(barrilComum));
+        if (player != null)
+        {
+            script = (barrilComum) player.GetComponent(typeof(barrilComum));
+        }
     }
 
     public virtual void Shoot()

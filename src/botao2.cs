@@ -15,7 +15,10 @@ public class botao2 : spark::MonoBehaviour
     {
         // Re-resolved each frame because the player role moves from barrel to barrel.
         player = spark::GameObject.Find("tongy2(Clone)");
-        script = (barrilComum) player.GetComponent(typeof(barrilComum));
+        if (player != null)
+        {
+            script = (barrilComum) player.GetComponent(typeof(barrilComum));
+        }
     }
 
     public virtual void Shoot2()

@@ -159,11 +159,17 @@ public class JobsTests
         var lado2 = new GameObject("lado2").AddComponent<BarrilLado2>();
         var sobe = new GameObject("sobe").AddComponent<BarrilSobeDesce>();
         var contrario = new GameObject("contrario").AddComponent<BarrilSobeDesceContrario>();
-        lado.velocidade = lado2.velocidade = sobe.velocidade = contrario.velocidade = 1;
+        // A second barrel on each shared clock: the clock still runs at one second a second.
+        var lado2b = new GameObject("lado2b").AddComponent<BarrilLado2>();
+        var contrariob = new GameObject("contrariob").AddComponent<BarrilSobeDesceContrario>();
+        lado.velocidade = lado2.velocidade = sobe.velocidade = contrario.velocidade = lado2b.velocidade = contrariob.velocidade = 1;
         Frames(4, 0.5f);
-        Assert.Equal(new[] { 2f, 2f, 2f, -2f }, new[] { lado.transform.position.x, lado2.transform.position.x, sobe.transform.position.y, contrario.transform.position.y });
+        Assert.Equal(new[] { 2f, 2f, 2f, -2f, 2f, -2f }, new[] { lado.transform.position.x, lado2.transform.position.x, sobe.transform.position.y, contrario.transform.position.y, lado2b.transform.position.x, contrariob.transform.position.y });
         Frames(6, 0.5f);
-        Assert.Equal(new[] { 0f, 2f, -0.5f, 0f }, new[] { lado.transform.position.x, lado2.transform.position.x, sobe.transform.position.y, contrario.transform.position.y });
+        Assert.Equal(new[] { 0f, 2f, -0.5f, 0f, 2f, 0f }, new[] { lado.transform.position.x, lado2.transform.position.x, sobe.transform.position.y, contrario.transform.position.y, lado2b.transform.position.x, contrariob.transform.position.y });
+        Frames(12, 0.5f);
+        Assert.Equal(lado2.transform.position.x, lado2b.transform.position.x);
+        Assert.Equal(contrario.transform.position.y, contrariob.transform.position.y);
     }
 
     [Fact]
@@ -250,6 +256,13 @@ public class JobsTests
         Assert.Equal(0, Bullets());
         Frames(4, 0.5f);
         Assert.Equal(1, Bullets());
+
+        // The count ended with the launch: a second hit counts 4.5 s again.
+        Host.Collide(GameObject.Find("tongy2(Clone)"), barrel);
+        Frames(8, 0.5f);
+        Assert.Equal(0, Bullets());
+        Frames(2, 0.5f);
+        Assert.Equal(1, Bullets());
     }
 
     [Fact]
@@ -276,6 +289,12 @@ public class JobsTests
         comum.bala2 = Bala("tongy3");
         var botao = new GameObject("botao").AddComponent<botao>();
         var botao2 = new GameObject("botao2").AddComponent<botao2>();
+        var stderr = System.Console.Error;
+        var erros = new System.IO.StringWriter();
+        System.Console.SetError(erros);
+        Host.Frame(0.5f);
+        System.Console.SetError(stderr);
+        Assert.Equal("", erros.ToString());
         Host.Collide(Fire(comum.bala), barrel);
         Host.Frame(0.5f);
         botao.Shoot();

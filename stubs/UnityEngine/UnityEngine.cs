@@ -34,6 +34,8 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime;
+
+        public static int frameCount;
     }
 
     public class WaitForSeconds
@@ -228,6 +230,7 @@ namespace UnityEngine
         public static void Frame(float deltaTime)
         {
             Time.deltaTime = deltaTime;
+            Time.frameCount++;
             now += deltaTime;
             foreach (var script in GameObject.scene.SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList())
             {
