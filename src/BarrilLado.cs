@@ -1,7 +1,7 @@
 using System;
-using spark = UnityEngine;
+using UnityEngine;
 [Serializable]
-public class BarrilLado : spark::MonoBehaviour
+public class BarrilLado : MonoBehaviour
 {
     public float tempo;
 
@@ -17,15 +17,15 @@ public class BarrilLado : spark::MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        tempo += spark::Time.deltaTime;
+        tempo += Time.deltaTime;
         if (!(tempo >= 3))
         {
-            transform.Translate((spark::Time.deltaTime * velocidade), 0, 0);
+            transform.Translate((Time.deltaTime * velocidade), 0, 0);
         }
 
         if (!(tempo < 3))
         {
-            transform.Translate(((0 - spark::Time.deltaTime) * velocidade), 0, 0);
+            transform.Translate(((0 - Time.deltaTime) * velocidade), 0, 0);
         }
 
         if (!(tempo < 6))

@@ -1,7 +1,7 @@
 using System;
-using spark = UnityEngine;
+using UnityEngine;
 [Serializable]
-public class BarrilLado2 : spark::MonoBehaviour
+public class BarrilLado2 : MonoBehaviour
 {
     /// <summary>
     /// Static, so every BarrilLado2 in the scene shares one clock. The first Update of each frame
@@ -27,25 +27,25 @@ public class BarrilLado2 : spark::MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        if (quadro != spark::Time.frameCount)
+        if (quadro != Time.frameCount)
         {
-            quadro = spark::Time.frameCount;
+            quadro = Time.frameCount;
             if (!(tempo < 8))
             {
                 tempo = 0;
             }
 
-            tempo += spark::Time.deltaTime;
+            tempo += Time.deltaTime;
         }
 
         if (!(tempo >= 4))
         {
-            transform.Translate((spark::Time.deltaTime * velocidade), 0, 0);
+            transform.Translate((Time.deltaTime * velocidade), 0, 0);
         }
 
         if (!(tempo < 4))
         {
-            transform.Translate(((0 - spark::Time.deltaTime) * velocidade), 0, 0);
+            transform.Translate(((0 - Time.deltaTime) * velocidade), 0, 0);
         }
     }
 

@@ -1,7 +1,7 @@
 using System;
-using spark = UnityEngine;
+using UnityEngine;
 [Serializable]
-public class BarrilSobeDesce : spark::MonoBehaviour
+public class BarrilSobeDesce : MonoBehaviour
 {
     public float tempo;
 
@@ -17,15 +17,15 @@ public class BarrilSobeDesce : spark::MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        tempo += spark::Time.deltaTime;
+        tempo += Time.deltaTime;
         if (!(tempo >= 2.5f))
         {
-            transform.Translate(0, (spark::Time.deltaTime * velocidade), 0);
+            transform.Translate(0, (Time.deltaTime * velocidade), 0);
         }
 
         if (!(tempo <= 2.5f))
         {
-            transform.Translate(0, ((0 - spark::Time.deltaTime) * velocidade), 0);
+            transform.Translate(0, ((0 - Time.deltaTime) * velocidade), 0);
         }
 
         if (!(tempo < 5))

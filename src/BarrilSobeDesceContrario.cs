@@ -1,7 +1,7 @@
 using System;
-using spark = UnityEngine;
+using UnityEngine;
 [Serializable]
-public class BarrilSobeDesceContrario : spark::MonoBehaviour
+public class BarrilSobeDesceContrario : MonoBehaviour
 {
     /// <summary>
     /// Static: all instances share this clock, and the first Update of each frame advances it by
@@ -27,25 +27,25 @@ public class BarrilSobeDesceContrario : spark::MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        if (quadro != spark::Time.frameCount)
+        if (quadro != Time.frameCount)
         {
-            quadro = spark::Time.frameCount;
+            quadro = Time.frameCount;
             if (!(tempo < 6))
             {
                 tempo = 0;
             }
 
-            tempo += spark::Time.deltaTime;
+            tempo += Time.deltaTime;
         }
 
         if (!(tempo >= 3))
         {
-            transform.Translate(0, ((0 - spark::Time.deltaTime) * velocidade), 0);
+            transform.Translate(0, ((0 - Time.deltaTime) * velocidade), 0);
         }
 
         if (!(tempo < 3))
         {
-            transform.Translate(0, (spark::Time.deltaTime * velocidade), 0);
+            transform.Translate(0, (Time.deltaTime * velocidade), 0);
         }
     }
 

@@ -1,7 +1,7 @@
 using System;
-using spark = UnityEngine;
+using UnityEngine;
 [Serializable]
-public class EstagioUm : spark::MonoBehaviour
+public class EstagioUm : MonoBehaviour
 {
     public virtual void Start()
     {
@@ -16,7 +16,7 @@ public class EstagioUm : spark::MonoBehaviour
     /// </summary>
     public virtual void OnMouseDown()
     {
-        spark::Application.LoadLevel("level1");
+        Application.LoadLevel("level1");
     }
 
     public virtual void Main()

@@ -1,7 +1,7 @@
 using System;
-using spark = UnityEngine;
+using UnityEngine;
 [Serializable]
-public class Retry : spark::MonoBehaviour
+public class Retry : MonoBehaviour
 {
     public virtual void Start()
     {
@@ -14,7 +14,7 @@ public class Retry : spark::MonoBehaviour
     public virtual void OnMouseDown()
     {
         // Reloads the scene that is currently loaded, which restarts the stage.
-        spark::Application.LoadLevel(spark::Application.loadedLevel);
+        Application.LoadLevel(Application.loadedLevel);
     }
 
     public virtual void Main()

@@ -1,12 +1,12 @@
 using System;
-using spark = UnityEngine;
+using UnityEngine;
 /// <summary>
 /// Holds a GameObject reference only. Every lifecycle method is empty.
 /// </summary>
 [Serializable]
-public class atira : spark::MonoBehaviour
+public class atira : MonoBehaviour
 {
-    public spark::GameObject barrilAtivo;
+    public GameObject barrilAtivo;
 
     public virtual void Start()
     {

@@ -1,13 +1,13 @@
 using System;
-using spark = UnityEngine;
+using UnityEngine;
 [Serializable]
-public class ativaCanvas : spark::MonoBehaviour
+public class ativaCanvas : MonoBehaviour
 {
     public float tempo;
 
-    public spark::GameObject canvas;
+    public GameObject canvas;
 
-    public spark::GameObject canvas2;
+    public GameObject canvas2;
 
     public virtual void Start()
     {
@@ -18,7 +18,7 @@ public class ativaCanvas : spark::MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        tempo += spark::Time.deltaTime;
+        tempo += Time.deltaTime;
         if (!(tempo < 1.5f))
         {
             canvas.SetActive(true);

@@ -1,11 +1,11 @@
 using System;
-using spark = UnityEngine;
+using UnityEngine;
 [Serializable]
-public class audioinicio : spark::MonoBehaviour
+public class audioinicio : MonoBehaviour
 {
     public virtual void Awake()
     {
-        spark::Object.DontDestroyOnLoad(transform.gameObject);
+        DontDestroyOnLoad(transform.gameObject);
     }
 
     public virtual void Update()
@@ -19,7 +19,7 @@ public class audioinicio : spark::MonoBehaviour
     {
         if (level == 0)
         {
-            spark::Object.Destroy(gameObject);
+            Destroy(gameObject);
         }
     }
 

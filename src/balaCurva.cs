@@ -1,37 +1,37 @@
 using System;
 using System.Collections;
-using spark = UnityEngine;
+using UnityEngine;
 [Serializable]
-public class balaCurva : spark::MonoBehaviour
+public class balaCurva : MonoBehaviour
 {
     public float velocidade;
 
     public float rotacao;
 
-    public spark::Transform novaposicao;
+    public Transform novaposicao;
 
-    public spark::Animator anim;
+    public Animator anim;
 
-    public spark::GameObject pai;
+    public GameObject pai;
 
-    public spark::Vector3 posicaoPai;
+    public Vector3 posicaoPai;
 
     public virtual void Start()
     {
         // Other scripts locate the player by this exact name, so renaming breaks GameObject.Find
         // lookups.
         gameObject.name = "tongy2(Clone)";
-        anim = (spark::Animator) GetComponent("Animator");
+        anim = (Animator) GetComponent("Animator");
     }
 
     public virtual void Update()
     {
         // Moving forward while rotating gives the curved flight path.
-        transform.Translate((velocidade * spark::Time.deltaTime), 0, 0);
-        transform.Rotate(0, 0, (rotacao * spark::Time.deltaTime));
+        transform.Translate((velocidade * Time.deltaTime), 0, 0);
+        transform.Rotate(0, 0, (rotacao * Time.deltaTime));
     }
 
-    public virtual IEnumerator OnCollisionEnter(spark::Collision other)
+    public virtual IEnumerator OnCollisionEnter(Collision other)
     {
         // Hitting a barrel hands the player role to it. Clearing its tag stops it counting as a
         // target again.
@@ -40,7 +40,7 @@ public class balaCurva : spark::MonoBehaviour
             other.gameObject.tag = string.Empty;
             // The barrel takes the player name so botao and barrilColisor treat it as the player.
             other.gameObject.name = "tongy2(Clone)";
-            spark::Object.Destroy(gameObject);
+            Destroy(gameObject);
         }
 
         // A bee hit stops the bullet, plays the death animation and removes the collider so no
@@ -49,12 +49,12 @@ public class balaCurva : spark::MonoBehaviour
         {
             velocidade = 0;
             anim.SetBool("morreu", true);
-            spark::Object.Destroy(gameObject.collider);
-            yield return new spark::WaitForSeconds(0.5f);
+            Destroy(gameObject.collider);
+            yield return new WaitForSeconds(0.5f);
             // The menu is raised 0.5 seconds after the death, and the object goes 1 second later.
             instanciarMenu.menu = true;
-            yield return new spark::WaitForSeconds(1);
-            spark::Object.Destroy(gameObject);
+            yield return new WaitForSeconds(1);
+            Destroy(gameObject);
         }
     }
 

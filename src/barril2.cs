@@ -1,10 +1,10 @@
 using System;
 using System.Collections;
-using spark = UnityEngine;
+using UnityEngine;
 [Serializable]
-public class barril2 : spark::MonoBehaviour
+public class barril2 : MonoBehaviour
 {
-    public spark::GameObject bala;
+    public GameObject bala;
 
     public bool tiro;
 
@@ -15,7 +15,7 @@ public class barril2 : spark::MonoBehaviour
     public virtual void Update()
     {
         // Spins clockwise at 100 degrees per second, frame-rate independent.
-        transform.Rotate(0, 0, (0 - 100 * spark::Time.deltaTime));
+        transform.Rotate(0, 0, (0 - 100 * Time.deltaTime));
     }
 
     /// <summary>
@@ -26,16 +26,16 @@ public class barril2 : spark::MonoBehaviour
         bool x = true;
         if (tiro == x)
         {
-            spark::Object.Instantiate(this.bala, transform.position, transform.rotation);
+            Instantiate(this.bala, transform.position, transform.rotation);
             tiro = false;
             // Delay before retagging keeps the just-fired bullet from registering this barrel as a
             // target.
-            yield return new spark::WaitForSeconds(1);
+            yield return new WaitForSeconds(1);
             gameObject.tag = "barril";
         }
     }
 
-    public virtual void OnCollisionEnter(spark::Collision other)
+    public virtual void OnCollisionEnter(Collision other)
     {
         if (other.gameObject.tag == "bala")
         {

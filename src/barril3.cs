@@ -1,9 +1,9 @@
 using System;
-using spark = UnityEngine;
+using UnityEngine;
 [Serializable]
-public class barril3 : spark::MonoBehaviour
+public class barril3 : MonoBehaviour
 {
-    public spark::GameObject tap;
+    public GameObject tap;
 
     public tapHere2 script2;
 
@@ -15,13 +15,13 @@ public class barril3 : spark::MonoBehaviour
     {
     }
 
-    public virtual void OnCollisionEnter(spark::Collision other)
+    public virtual void OnCollisionEnter(Collision other)
     {
         if (other.gameObject.tag == "bala")
         {
             // Requires a GameObject named TapHere carrying tapHere2. Otherwise Find returns null
             // and the next line throws.
-            tap = spark::GameObject.Find("TapHere");
+            tap = GameObject.Find("TapHere");
             script2 = (tapHere2) tap.GetComponent(typeof(tapHere2));
             script2.mudaPosicao = true;
         }

@@ -1,8 +1,8 @@
 using System;
 using System.Collections;
-using spark = UnityEngine;
+using UnityEngine;
 [Serializable]
-public class barrilColisor : spark::MonoBehaviour
+public class barrilColisor : MonoBehaviour
 {
     public bool colidiu;
 
@@ -20,19 +20,19 @@ public class barrilColisor : spark::MonoBehaviour
         }
     }
 
-    public virtual void OnTriggerEnter(spark::Collider other)
+    public virtual void OnTriggerEnter(Collider other)
     {
         // Only the barrel currently holding the player ends the run on touching a bee.
         if (gameObject.name == "tongy2(Clone)" && other.gameObject.tag == "abelha")
         {
             instanciarMenu.menu = true;
-            spark::Object.Destroy(gameObject);
+            Destroy(gameObject);
         }
     }
 
     public virtual IEnumerator Colisor()
     {
-        yield return new spark::WaitForSeconds(1);
+        yield return new WaitForSeconds(1);
         gameObject.collider.enabled = true;
     }
 

@@ -1,8 +1,8 @@
 using System;
 using System.Collections;
-using spark = UnityEngine;
+using UnityEngine;
 [Serializable]
-public class barrilColisor2 : spark::MonoBehaviour
+public class barrilColisor2 : MonoBehaviour
 {
     public virtual void Start()
     {
@@ -12,15 +12,15 @@ public class barrilColisor2 : spark::MonoBehaviour
     {
     }
 
-    public virtual IEnumerator OnCollisionEnter(spark::Collision other)
+    public virtual IEnumerator OnCollisionEnter(Collision other)
     {
         // Only the barrel holding the player reacts to a bee. The menu flag is set at once, and
         // removal follows 0.2 seconds later.
         if (gameObject.name == "tongy2(Clone)" && other.gameObject.tag == "abelha")
         {
             instanciarMenu.menu = true;
-            yield return new spark::WaitForSeconds(0.2f);
-            spark::Object.Destroy(gameObject);
+            yield return new WaitForSeconds(0.2f);
+            Destroy(gameObject);
         }
     }
 

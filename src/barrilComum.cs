@@ -1,12 +1,12 @@
 using System;
 using System.Collections;
-using spark = UnityEngine;
+using UnityEngine;
 [Serializable]
-public class barrilComum : spark::MonoBehaviour
+public class barrilComum : MonoBehaviour
 {
-    public spark::GameObject bala;
+    public GameObject bala;
 
-    public spark::GameObject bala2;
+    public GameObject bala2;
 
     public bool tiro;
 
@@ -34,21 +34,21 @@ public class barrilComum : spark::MonoBehaviour
         return Atira(this.bala2);
     }
 
-    public virtual IEnumerator Atira(spark::GameObject tiroBala)
+    public virtual IEnumerator Atira(GameObject tiroBala)
     {
         bool x = true;
         if (tiro == x)
         {
-            spark::Object.Instantiate(tiroBala, transform.position, transform.rotation);
+            Instantiate(tiroBala, transform.position, transform.rotation);
             // Gives up the player's name, so the new bullet is the one found as the player.
             gameObject.name = "barril";
             tiro = false;
-            yield return new spark::WaitForSeconds(1);
+            yield return new WaitForSeconds(1);
             gameObject.tag = "barril";
         }
     }
 
-    public virtual void OnCollisionEnter(spark::Collision other)
+    public virtual void OnCollisionEnter(Collision other)
     {
         if (other.gameObject.tag == "bala")
         {

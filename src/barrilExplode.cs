@@ -1,13 +1,13 @@
 using System;
-using spark = UnityEngine;
+using UnityEngine;
 [Serializable]
-public class barrilExplode : spark::MonoBehaviour
+public class barrilExplode : MonoBehaviour
 {
-    public spark::GameObject player;
+    public GameObject player;
 
     public barrilComum script;
 
-    public spark::GameObject dinamite;
+    public GameObject dinamite;
 
     public bool contagem;
 
@@ -22,7 +22,7 @@ public class barrilExplode : spark::MonoBehaviour
         bool x = true;
         if (this.contagem == x)
         {
-            tempo += spark::Time.deltaTime;
+            tempo += Time.deltaTime;
             // player must be assigned and carry barrilComum, or the cast fails.
             script = (barrilComum) player.GetComponent(typeof(barrilComum));
             // Once 4.5 seconds have passed since the hit, the player is launched through
@@ -36,13 +36,13 @@ public class barrilExplode : spark::MonoBehaviour
         }
     }
 
-    public virtual void OnCollisionEnter(spark::Collision other)
+    public virtual void OnCollisionEnter(Collision other)
     {
         if (other.gameObject.tag == "bala")
         {
             // The dynamite spawns at the barrel's position with no rotation, and the countdown
             // begins.
-            spark::Object.Instantiate(dinamite, transform.position, spark::Quaternion.identity);
+            Instantiate(dinamite, transform.position, Quaternion.identity);
             this.contagem = true;
         }
     }

@@ -1,7 +1,7 @@
 using System;
-using spark = UnityEngine;
+using UnityEngine;
 [Serializable]
-public class barrilQueAnda : spark::MonoBehaviour
+public class barrilQueAnda : MonoBehaviour
 {
     public float velocidade;
 
@@ -19,8 +19,8 @@ public class barrilQueAnda : spark::MonoBehaviour
         if (anda == x)
         {
             // tempo counts only while travelling.
-            tempo += spark::Time.deltaTime;
-            transform.Translate(0, (velocidade * spark::Time.deltaTime), 0);
+            tempo += Time.deltaTime;
+            transform.Translate(0, (velocidade * Time.deltaTime), 0);
             // After 21.5 seconds of travel, speed is zeroed for good, since nothing restores it.
             if (!(tempo < 21.5f))
             {
@@ -29,7 +29,7 @@ public class barrilQueAnda : spark::MonoBehaviour
         }
     }
 
-    public virtual void OnCollisionEnter(spark::Collision other)
+    public virtual void OnCollisionEnter(Collision other)
     {
         if (other.gameObject.tag == "bala")
         {

@@ -1,7 +1,7 @@
 using System;
-using spark = UnityEngine;
+using UnityEngine;
 [Serializable]
-public class barrilQueAndaDireita : spark::MonoBehaviour
+public class barrilQueAndaDireita : MonoBehaviour
 {
     public float velocidade;
 
@@ -18,9 +18,9 @@ public class barrilQueAndaDireita : spark::MonoBehaviour
         bool x = true;
         if (anda == x)
         {
-            tempo += spark::Time.deltaTime;
+            tempo += Time.deltaTime;
             // Travels right along local x once hit.
-            transform.Translate((velocidade * spark::Time.deltaTime), 0, 0);
+            transform.Translate((velocidade * Time.deltaTime), 0, 0);
         }
 
         // tempo grows only while anda is true, so this stops the barrel 6 seconds after the hit.
@@ -30,7 +30,7 @@ public class barrilQueAndaDireita : spark::MonoBehaviour
         }
     }
 
-    public virtual void OnCollisionEnter(spark::Collision other)
+    public virtual void OnCollisionEnter(Collision other)
     {
         if (other.gameObject.tag == "bala")
         {

@@ -1,7 +1,7 @@
 using System;
-using spark = UnityEngine;
+using UnityEngine;
 [Serializable]
-public class barrilQueAndaDireitaMuito : spark::MonoBehaviour
+public class barrilQueAndaDireitaMuito : MonoBehaviour
 {
     public float velocidade;
 
@@ -18,8 +18,8 @@ public class barrilQueAndaDireitaMuito : spark::MonoBehaviour
         bool x = true;
         if (anda == x)
         {
-            tempo += spark::Time.deltaTime;
-            transform.Translate((velocidade * spark::Time.deltaTime), 0, 0);
+            tempo += Time.deltaTime;
+            transform.Translate((velocidade * Time.deltaTime), 0, 0);
         }
 
         // Same as barrilQueAndaDireita but stops only after 45 seconds of travel.
@@ -29,7 +29,7 @@ public class barrilQueAndaDireitaMuito : spark::MonoBehaviour
         }
     }
 
-    public virtual void OnCollisionEnter(spark::Collision other)
+    public virtual void OnCollisionEnter(Collision other)
     {
         if (other.gameObject.tag == "bala")
         {

@@ -1,7 +1,7 @@
 using System;
-using spark = UnityEngine;
+using UnityEngine;
 [Serializable]
-public class barrilSemCollider : spark::MonoBehaviour
+public class barrilSemCollider : MonoBehaviour
 {
     public virtual void Start()
     {
@@ -11,12 +11,12 @@ public class barrilSemCollider : spark::MonoBehaviour
     {
     }
 
-    public virtual void OnCollisionEnter(spark::Collision other)
+    public virtual void OnCollisionEnter(Collision other)
     {
         if (other.gameObject.tag == "bala")
         {
             // Removing the collider lets later hits pass straight through this barrel.
-            spark::Object.Destroy(gameObject.collider);
+            Destroy(gameObject.collider);
         }
     }
 

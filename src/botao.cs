@@ -1,9 +1,9 @@
 using System;
-using spark = UnityEngine;
+using UnityEngine;
 [Serializable]
-public class botao : spark::MonoBehaviour
+public class botao : MonoBehaviour
 {
-    public spark::GameObject player;
+    public GameObject player;
 
     public barrilComum script;
 
@@ -14,7 +14,7 @@ public class botao : spark::MonoBehaviour
     public virtual void Update()
     {
         // Searched every frame. While no object named tongy2(Clone) exists, script is kept.
-        player = spark::GameObject.Find("tongy2(Clone)");
+        player = GameObject.Find("tongy2(Clone)");
         if (player != null)
         {
             script = (barrilComum) player.GetComponent(typeof(barrilComum));

@@ -1,9 +1,9 @@
 using System;
-using spark = UnityEngine;
+using UnityEngine;
 [Serializable]
-public class botao2 : spark::MonoBehaviour
+public class botao2 : MonoBehaviour
 {
-    public spark::GameObject player;
+    public GameObject player;
 
     public barrilComum script;
 
@@ -14,7 +14,7 @@ public class botao2 : spark::MonoBehaviour
     public virtual void Update()
     {
         // Re-resolved each frame because the player role moves from barrel to barrel.
-        player = spark::GameObject.Find("tongy2(Clone)");
+        player = GameObject.Find("tongy2(Clone)");
         if (player != null)
         {
             script = (barrilComum) player.GetComponent(typeof(barrilComum));

@@ -1,10 +1,10 @@
 using System;
-using spark = UnityEngine;
+using UnityEngine;
 /// <summary>
 /// Attaching it adds no behaviour, since every method body is empty.
 /// </summary>
 [Serializable]
-public class colisao : spark::MonoBehaviour
+public class colisao : MonoBehaviour
 {
     public virtual void Start()
     {

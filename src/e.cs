@@ -1,12 +1,12 @@
 using System;
 using System.Collections;
-using spark = UnityEngine;
+using UnityEngine;
 [Serializable]
-public class e : spark::MonoBehaviour
+public class e : MonoBehaviour
 {
-    public spark::GameObject bala;
+    public GameObject bala;
 
-    public spark::Animator anim;
+    public Animator anim;
 
     public bool tiro;
 
@@ -18,17 +18,17 @@ public class e : spark::MonoBehaviour
 
     public virtual void Start()
     {
-        anim = (spark::Animator) GetComponent("Animator");
+        anim = (Animator) GetComponent("Animator");
     }
 
     public virtual void Update()
     {
         // Rotation starts only after 1.5 seconds. tempo is never reset here, so it keeps spinning
         // afterwards.
-        tempo += spark::Time.deltaTime;
+        tempo += Time.deltaTime;
         if (!(tempo < 1.5f))
         {
-            transform.Rotate(0, 0, (0 - rotacao * spark::Time.deltaTime));
+            transform.Rotate(0, 0, (0 - rotacao * Time.deltaTime));
         }
     }
 
@@ -40,14 +40,14 @@ public class e : spark::MonoBehaviour
         bool x = true;
         if (tiro == x)
         {
-            spark::Object.Instantiate(this.bala, transform.position, transform.rotation);
+            Instantiate(this.bala, transform.position, transform.rotation);
             anim.SetBool("normal", false);
             anim.SetBool("cospe", true);
             gameObject.name = "barril";
             tiro = false;
             // The barrel tag returns only after 2 seconds, so the bullet spawned inside this
             // barrel isn't taken as a hit on it.
-            yield return new spark::WaitForSeconds(2);
+            yield return new WaitForSeconds(2);
             gameObject.tag = "barril";
             gira = false;
         }

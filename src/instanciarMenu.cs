@@ -1,7 +1,7 @@
 using System;
-using spark = UnityEngine;
+using UnityEngine;
 [Serializable]
-public class instanciarMenu : spark::MonoBehaviour
+public class instanciarMenu : MonoBehaviour
 {
     /// <summary>
     /// Raised by the scripts that end the run; one raise shows one menu.
@@ -9,7 +9,7 @@ public class instanciarMenu : spark::MonoBehaviour
     [System.NonSerialized]
     public static bool menu;
 
-    public spark::GameObject prefabMenu;
+    public GameObject prefabMenu;
 
     public virtual void Start()
     {
@@ -19,7 +19,7 @@ public class instanciarMenu : spark::MonoBehaviour
     {
         if (menu)
         {
-            spark::Object.Instantiate(prefabMenu, transform.position, transform.rotation);
+            Instantiate(prefabMenu, transform.position, transform.rotation);
             menu = false;
         }
     }

@@ -1,11 +1,11 @@
 using System;
-using spark = UnityEngine;
+using UnityEngine;
 [Serializable]
-public class tapHere2 : spark::MonoBehaviour
+public class tapHere2 : MonoBehaviour
 {
     public bool mudaPosicao;
 
-    public spark::Transform novaposicao;
+    public Transform novaposicao;
 
     public virtual void Start()
     {
