@@ -23,8 +23,7 @@ public class barril2 : MonoBehaviour
     /// </summary>
     public virtual IEnumerator OnMouseUp()
     {
-        bool x = true;
-        if (tiro == x)
+        if (tiro)
         {
             Instantiate(this.bala, transform.position, transform.rotation);
             tiro = false;

@@ -36,8 +36,7 @@ public class barrilComum : MonoBehaviour
 
     public virtual IEnumerator Atira(GameObject tiroBala)
     {
-        bool x = true;
-        if (tiro == x)
+        if (tiro)
         {
             Instantiate(tiroBala, transform.position, transform.rotation);
             // Gives up the player's name, so the new bullet is the one found as the player.

@@ -19,8 +19,7 @@ public class barrilExplode : MonoBehaviour
 
     public virtual void Update()
     {
-        bool x = true;
-        if (this.contagem == x)
+        if (this.contagem)
         {
             tempo += Time.deltaTime;
             // player must be assigned and carry barrilComum, or the cast fails.

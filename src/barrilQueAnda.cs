@@ -15,8 +15,7 @@ public class barrilQueAnda : MonoBehaviour
 
     public virtual void Update()
     {
-        bool x = true;
-        if (anda == x)
+        if (anda)
         {
             // tempo counts only while travelling.
             tempo += Time.deltaTime;

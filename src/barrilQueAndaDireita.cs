@@ -15,8 +15,7 @@ public class barrilQueAndaDireita : MonoBehaviour
 
     public virtual void Update()
     {
-        bool x = true;
-        if (anda == x)
+        if (anda)
         {
             tempo += Time.deltaTime;
             // Travels right along local x once hit.

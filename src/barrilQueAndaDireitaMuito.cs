@@ -15,8 +15,7 @@ public class barrilQueAndaDireitaMuito : MonoBehaviour
 
     public virtual void Update()
     {
-        bool x = true;
-        if (anda == x)
+        if (anda)
         {
             tempo += Time.deltaTime;
             transform.Translate((velocidade * Time.deltaTime), 0, 0);

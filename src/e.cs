@@ -37,8 +37,7 @@ public class e : MonoBehaviour
     /// </summary>
     public virtual IEnumerator OnMouseUp()
     {
-        bool x = true;
-        if (tiro == x)
+        if (tiro)
         {
             Instantiate(this.bala, transform.position, transform.rotation);
             anim.SetBool("normal", false);
