@@ -18,17 +18,17 @@ public class BarrilLado : MonoBehaviour
     public virtual void Update()
     {
         tempo += Time.deltaTime;
-        if (!(tempo >= 3))
+        if (tempo < 3)
         {
-            transform.Translate((Time.deltaTime * velocidade), 0, 0);
+            transform.Translate(Time.deltaTime * velocidade, 0, 0);
         }
 
-        if (!(tempo < 3))
+        if (tempo >= 3)
         {
-            transform.Translate(((0 - Time.deltaTime) * velocidade), 0, 0);
+            transform.Translate(-Time.deltaTime * velocidade, 0, 0);
         }
 
-        if (!(tempo < 6))
+        if (tempo >= 6)
         {
             tempo = 0;
         }

@@ -30,7 +30,7 @@ public class BarrilLado2 : MonoBehaviour
         if (quadro != Time.frameCount)
         {
             quadro = Time.frameCount;
-            if (!(tempo < 8))
+            if (tempo >= 8)
             {
                 tempo = 0;
             }
@@ -38,14 +38,14 @@ public class BarrilLado2 : MonoBehaviour
             tempo += Time.deltaTime;
         }
 
-        if (!(tempo >= 4))
+        if (tempo < 4)
         {
-            transform.Translate((Time.deltaTime * velocidade), 0, 0);
+            transform.Translate(Time.deltaTime * velocidade, 0, 0);
         }
 
-        if (!(tempo < 4))
+        if (tempo >= 4)
         {
-            transform.Translate(((0 - Time.deltaTime) * velocidade), 0, 0);
+            transform.Translate(-Time.deltaTime * velocidade, 0, 0);
         }
     }
 

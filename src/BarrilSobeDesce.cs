@@ -18,17 +18,17 @@ public class BarrilSobeDesce : MonoBehaviour
     public virtual void Update()
     {
         tempo += Time.deltaTime;
-        if (!(tempo >= 2.5f))
+        if (tempo < 2.5f)
         {
-            transform.Translate(0, (Time.deltaTime * velocidade), 0);
+            transform.Translate(0, Time.deltaTime * velocidade, 0);
         }
 
-        if (!(tempo <= 2.5f))
+        if (tempo > 2.5f)
         {
-            transform.Translate(0, ((0 - Time.deltaTime) * velocidade), 0);
+            transform.Translate(0, -Time.deltaTime * velocidade, 0);
         }
 
-        if (!(tempo < 5))
+        if (tempo >= 5)
         {
             tempo = 0;
         }

@@ -30,7 +30,7 @@ public class BarrilSobeDesceContrario : MonoBehaviour
         if (quadro != Time.frameCount)
         {
             quadro = Time.frameCount;
-            if (!(tempo < 6))
+            if (tempo >= 6)
             {
                 tempo = 0;
             }
@@ -38,14 +38,14 @@ public class BarrilSobeDesceContrario : MonoBehaviour
             tempo += Time.deltaTime;
         }
 
-        if (!(tempo >= 3))
+        if (tempo < 3)
         {
-            transform.Translate(0, ((0 - Time.deltaTime) * velocidade), 0);
+            transform.Translate(0, -Time.deltaTime * velocidade, 0);
         }
 
-        if (!(tempo < 3))
+        if (tempo >= 3)
         {
-            transform.Translate(0, (Time.deltaTime * velocidade), 0);
+            transform.Translate(0, Time.deltaTime * velocidade, 0);
         }
     }
 

@@ -19,7 +19,7 @@ public class ativaCanvas : MonoBehaviour
     public virtual void Update()
     {
         tempo += Time.deltaTime;
-        if (!(tempo < 1.5f))
+        if (tempo >= 1.5f)
         {
             canvas.SetActive(true);
             tempo = 0;

@@ -27,8 +27,8 @@ public class balaCurva : MonoBehaviour
     public virtual void Update()
     {
         // Moving forward while rotating gives the curved flight path.
-        transform.Translate((velocidade * Time.deltaTime), 0, 0);
-        transform.Rotate(0, 0, (rotacao * Time.deltaTime));
+        transform.Translate(velocidade * Time.deltaTime, 0, 0);
+        transform.Rotate(0, 0, rotacao * Time.deltaTime);
     }
 
     public virtual IEnumerator OnCollisionEnter(Collision other)

@@ -15,7 +15,7 @@ public class barril : MonoBehaviour
     public virtual void Update()
     {
         // Constant spin of 100 degrees per second clockwise.
-        transform.Rotate(0, 0, (0 - 100 * Time.deltaTime));
+        transform.Rotate(0, 0, -100 * Time.deltaTime);
     }
 
     /// <summary>

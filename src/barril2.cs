@@ -15,7 +15,7 @@ public class barril2 : MonoBehaviour
     public virtual void Update()
     {
         // Spins clockwise at 100 degrees per second, frame-rate independent.
-        transform.Rotate(0, 0, (0 - 100 * Time.deltaTime));
+        transform.Rotate(0, 0, -100 * Time.deltaTime);
     }
 
     /// <summary>

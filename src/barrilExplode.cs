@@ -26,7 +26,7 @@ public class barrilExplode : MonoBehaviour
             script = (barrilComum) player.GetComponent(typeof(barrilComum));
             // Once 4.5 seconds have passed since the hit, the player is launched through
             // barrilComum.Shoot.
-            if (!(tempo < 4.5f))
+            if (tempo >= 4.5f)
             {
                 StartCoroutine(script.Shoot());
                 this.contagem = false;

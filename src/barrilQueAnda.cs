@@ -19,9 +19,9 @@ public class barrilQueAnda : MonoBehaviour
         {
             // tempo counts only while travelling.
             tempo += Time.deltaTime;
-            transform.Translate(0, (velocidade * Time.deltaTime), 0);
+            transform.Translate(0, velocidade * Time.deltaTime, 0);
             // After 21.5 seconds of travel, speed is zeroed for good, since nothing restores it.
-            if (!(tempo < 21.5f))
+            if (tempo >= 21.5f)
             {
                 velocidade = 0;
             }

@@ -19,11 +19,11 @@ public class barrilQueAndaDireita : MonoBehaviour
         {
             tempo += Time.deltaTime;
             // Travels right along local x once hit.
-            transform.Translate((velocidade * Time.deltaTime), 0, 0);
+            transform.Translate(velocidade * Time.deltaTime, 0, 0);
         }
 
         // tempo grows only while anda is true, so this stops the barrel 6 seconds after the hit.
-        if (!(tempo < 6))
+        if (tempo >= 6)
         {
             velocidade = 0;
         }

@@ -18,11 +18,11 @@ public class barrilQueAndaDireitaMuito : MonoBehaviour
         if (anda)
         {
             tempo += Time.deltaTime;
-            transform.Translate((velocidade * Time.deltaTime), 0, 0);
+            transform.Translate(velocidade * Time.deltaTime, 0, 0);
         }
 
         // Same as barrilQueAndaDireita but stops only after 45 seconds of travel.
-        if (!(tempo < 45))
+        if (tempo >= 45)
         {
             velocidade = 0;
         }

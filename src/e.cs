@@ -26,9 +26,9 @@ public class e : MonoBehaviour
         // Rotation starts only after 1.5 seconds. tempo is never reset here, so it keeps spinning
         // afterwards.
         tempo += Time.deltaTime;
-        if (!(tempo < 1.5f))
+        if (tempo >= 1.5f)
         {
-            transform.Rotate(0, 0, (0 - rotacao * Time.deltaTime));
+            transform.Rotate(0, 0, -rotacao * Time.deltaTime);
         }
     }
 
