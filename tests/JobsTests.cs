@@ -1,4 +1,4 @@
-// One test a job of ../shared/JOBS.md, run through the scripts as the engine stand-in runs them,
+// One test a job of the game's scripts, run as the engine stand-in runs them,
 // then the rules that those jobs rest on. The scene is shared state: one test at a time.
 using UnityEngine;
 using Xunit;
@@ -47,7 +47,7 @@ public class JobsTests
     }
 
     [Fact]
-    public void Job1_StageButtonLoadsLevel1()
+    public void StageButtonLoadsLevel1()
     {
         Host.Run(("inicio", () => Solid("EstagioUm").AddComponent<EstagioUm>()), ("level1", () => new GameObject("level1 object")));
         Host.Click(GameObject.Find("EstagioUm"));
@@ -57,7 +57,7 @@ public class JobsTests
     }
 
     [Fact]
-    public void Job2_RetryStartsTheLoadedStageAgain()
+    public void RetryStartsTheLoadedStageAgain()
     {
         Host.Run(("inicio", () => { }), ("level1", () => Menu().SetActive(true)));
         Application.LoadLevel(1);
@@ -70,7 +70,7 @@ public class JobsTests
     }
 
     [Fact]
-    public void Job3_MusicIsKeptUntilItsSceneLoads()
+    public void MusicIsKeptUntilItsSceneLoads()
     {
         Host.Run(("inicio", () => { }), ("level1", () => { }), ("level2", () => { }));
         new GameObject("audioinicio").AddComponent<audioinicio>();
@@ -86,7 +86,7 @@ public class JobsTests
     }
 
     [Fact]
-    public void Job4_StartBarrelTurnsAfterWaitingAndFiresOnce()
+    public void StartBarrelTurnsAfterWaitingAndFiresOnce()
     {
         var inicio = Solid("e");
         var script = inicio.AddComponent<e>();
@@ -115,7 +115,7 @@ public class JobsTests
     [Theory]
     [InlineData(typeof(barril))]
     [InlineData(typeof(barril2))]
-    public void Job5_ClickedCannonFiresWhileArmedAndABalaArmsIt(System.Type cannonType)
+    public void ClickedCannonFiresWhileArmedAndABalaArmsIt(System.Type cannonType)
     {
         var cannon = Solid("cannon");
         dynamic script = cannonType == typeof(barril) ? cannon.AddComponent<barril>() : cannon.AddComponent<barril2>();
@@ -134,7 +134,7 @@ public class JobsTests
     }
 
     [Fact]
-    public void Job6_BulletCurvesAndHandsThePlayerToTheBarrelItHits()
+    public void BulletCurvesAndHandsThePlayerToTheBarrelItHits()
     {
         var prefab = Bala();
         ((balaCurva) prefab.GetComponent(typeof(balaCurva))).rotacao = 90;
@@ -153,7 +153,7 @@ public class JobsTests
     }
 
     [Fact]
-    public void Job7_MovingBarrelsTurnBackOnTheirClocks()
+    public void MovingBarrelsTurnBackOnTheirClocks()
     {
         var lado = new GameObject("lado").AddComponent<BarrilLado>();
         var lado2 = new GameObject("lado2").AddComponent<BarrilLado2>();
@@ -173,7 +173,7 @@ public class JobsTests
     }
 
     [Fact]
-    public void Job8_HitBarrelsCarryThePlayerAwayAndStop()
+    public void HitBarrelsCarryThePlayerAwayAndStop()
     {
         var sobe = Solid("sobe").AddComponent<barrilQueAnda>();
         var direita = Solid("direita").AddComponent<barrilQueAndaDireita>();
@@ -195,7 +195,7 @@ public class JobsTests
     }
 
     [Fact]
-    public void Job9_ABeeEndsTheRunOnlyForThePlayersBarrel()
+    public void ABeeEndsTheRunOnlyForThePlayersBarrel()
     {
         Menu();
         var abelha = Solid("abelha", "abelha");
@@ -228,7 +228,7 @@ public class JobsTests
     }
 
     [Fact]
-    public void Job10_FirstBalaHitRemovesTheColliderSoLaterHitsPassThrough()
+    public void FirstBalaHitRemovesTheColliderSoLaterHitsPassThrough()
     {
         var barrel = Solid("semCollider");
         barrel.AddComponent<barrilSemCollider>();
@@ -241,7 +241,7 @@ public class JobsTests
     }
 
     [Fact]
-    public void Job11_ExplodingBarrelLaunchesThePlayerOnce()
+    public void ExplodingBarrelLaunchesThePlayerOnce()
     {
         var barrel = Solid("explode", "barril");
         barrel.transform.rotation.z = 30;
@@ -266,7 +266,7 @@ public class JobsTests
     }
 
     [Fact]
-    public void Job12_TapHereMovesOnWhenABalaHitsBarril3()
+    public void TapHereMovesOnWhenABalaHitsBarril3()
     {
         var tap = new GameObject("TapHere").AddComponent<tapHere2>();
         tap.novaposicao = new GameObject("next").transform;
@@ -281,7 +281,7 @@ public class JobsTests
     }
 
     [Fact]
-    public void Job13_ShootButtonsLaunchThePlayerAndADoublePressFiresOnce()
+    public void ShootButtonsLaunchThePlayerAndADoublePressFiresOnce()
     {
         var barrel = Solid("comum", "barril");
         var comum = barrel.AddComponent<barrilComum>();
@@ -311,7 +311,7 @@ public class JobsTests
     }
 
     [Fact]
-    public void Job14_ABeeKillsTheBulletAndTheMenuAppearsHalfASecondLater()
+    public void ABeeKillsTheBulletAndTheMenuAppearsHalfASecondLater()
     {
         Menu();
         var bala = Fire(Bala());
@@ -329,7 +329,7 @@ public class JobsTests
     }
 
     [Fact]
-    public void Job15_CanvasIsActivatedEachTimeOneAndAHalfSecondsGather()
+    public void CanvasIsActivatedEachTimeOneAndAHalfSecondsGather()
     {
         var canvas = new GameObject("canvas");
         canvas.SetActive(false);
